@@ -1,0 +1,37 @@
+using UnityEngine;
+/// <summary>
+/// Bus that drives across and respawns far to the left. A tap sets busTrig1, which pays once and
+/// spawns a floating text.
+/// </summary>
+public class bus2Move : MonoBehaviour
+{
+    public static int busTrig1;
+    public static int done;
+    public static int txtTrig;
+    public static int cashBus;
+    public GameObject busTextFab;
+    void Start()
+    {
+    }
+    void Update()
+    {
+        transform.Translate(Vector3.forward * 20 * Time.deltaTime);
+        // Respawns after passing x 200, or on the frame after a tap, since done is set to 1 below.
+        if (gameObject.transform.position.x > 200 || done == 1)
+        {
+            float newXX = Random.Range(-1000f, -700f);
+            transform.position = new Vector3(newXX, 2.3f, -21);
+            done = 0;
+        }
+        // The done guard stops a second payout before the bus has respawned.
+        if (busTrig1 == 1 && done != 1)
+        {
+            GameManager.cashTrigg = 102;
+            done = 1;
+            txtTrig = 1;
+            GameObject gunCopy2;
+            gunCopy2 = Instantiate(busTextFab, transform.position, Quaternion.identity) as GameObject;
+            busTrig1 = 0;
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using UnityEngine;
+using System;
+using UnityEngine.UI;
+
+public class inputFieldScript : MonoBehaviour {
+
+[SerializeField]
+	private InputField _nameField;
+	[SerializeField]
+	private InputField _incomeField;
+	// Use this for initialization
+	public void  Start (){
+		// onValueChange fires on every keystroke and only logs; onEndEdit stores the text and
+		// raises the ready flag.
+		_nameField.onValueChange.AddListener (delegate {
+			NameChangeCheck();
+		});
+		
+		_nameField.onEndEdit.AddListener (delegate {
+			NameChange();
+		});
+		
+		_incomeField.onValueChange.AddListener (delegate {
+			ValueChangeCheck();
+		});
+		
+		_incomeField.onEndEdit.AddListener (delegate {
+			ValueChange();
+		});
+		
+	}
+	
+// Function checking if name changed during input
+	public void NameChangeCheck () {
+		Debug.Log ("Name Changed");
+	}
+	//function checking if value changed during input
+	public void ValueChangeCheck () {
+		Debug.Log ("Value Changed");
+	}
+	
+	public void NameChange () {
+	Debug.Log ("Name entered");
+		string NameString=_nameField.text;
+		counter.name1=NameString;
+		
+		Debug.Log("name= "+counter.name1);
+		// Marks the name as entered for the check in inputer.
+		inputer.menuN=1;
+	}
+	public void ValueChange () {
+	Debug.Log ("Value entered");
+		string ValueString=_incomeField.text;
+		// Convert.ToInt32 throws FormatException on empty or non-numeric text and
+		// OverflowException beyond int range; null gives 0.
+		counter.value1=Convert.ToInt32(ValueString);
+			
+		Debug.Log("value= "+counter.value1);
+		inputer.menuV=1;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
