@@ -9,7 +9,6 @@ public class MoneyCube : MonoBehaviour {
 	
 	void Start () {
 		testSum=(float)(GameManager.cash2+1);
-		testSum=8000;
 		// Height scales with testSum: 8000 gives a side of 2, and 16000 would give 4.
 		cubeSide=(testSum/8000)*2;
 		transform.localScale=new Vector3(10,cubeSide,10);
