@@ -89,8 +89,9 @@ public static class Player
             field.onEndEdit.Invoke(field.text);
             return;
         }
-        Type type = game.GetType(left.Substring(0, dot)) ?? typeof(Host).Assembly.GetTypes().FirstOrDefault(t => t.Name == left.Substring(0, dot))
-            ?? throw new ArgumentException("No class " + left.Substring(0, dot));
+        string className = left.Substring(0, dot);
+        Type type = game.GetType(className) ?? typeof(Host).Assembly.GetTypes().FirstOrDefault(t => t.Name == className)
+            ?? throw new ArgumentException("No class " + className);
         string member = left.Substring(dot + 1);
         int index = -1;
         if (member.EndsWith("]"))

@@ -30,7 +30,7 @@ namespace UnityEngine
         /// <summary>Removes the object at the end of the frame in which t seconds have passed.</summary>
         public static void Destroy(Object obj, float t = 0f)
         {
-            Host.DestroyAfter((obj as GameObject) ?? ((Component)obj).gameObject, t);
+            Host.DestroyAfter((GameObject)obj, t);
         }
     }
 
