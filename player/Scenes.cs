@@ -70,7 +70,11 @@ public static class Scenes
         Add<inputFieldScript>("inputFieldScript");
         Add<lineMaker>("lineMaker");
         Add<facBaseMove>("facBase").transform.position = new Vector3(-12, -0.5f, 0);
-        new GameObject("Business1").transform.parent = new GameObject("Canvas").transform;
+        Transform canvas = new GameObject("Canvas").transform;
+        new GameObject("Business1").transform.parent = canvas;
+        GameObject business2 = new GameObject("Business2");
+        business2.transform.parent = canvas;
+        business2.SetActive(false);
         new GameObject("corpSign1");
         new GameObject("corpSign2");
         Add<frogFaber>("frogFaber");

@@ -382,9 +382,7 @@ public class buyPlaceClick : MonoBehaviour
     }
     public void startMenuLaunch()
     {
-        // Both loads are asked for in the same frame.
-        Application.LoadLevel("start");
-        Application.LoadLevel(Application.loadedLevel); // перезагрузка сцены
+        Application.LoadLevel("Start");
     }
     public void resetOpen()
     {

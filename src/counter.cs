@@ -8,8 +8,7 @@ public class counter : MonoBehaviour {
     public static string name1;// собранное название корпорации из инпута
     public static int value1;    // собранная оценка выручки корпорации из инпута
     /// <summary>
-    /// Static while the lists belong to each instance, so the count must match the lists of the
-    /// instance that is saving, or the log loop reads past their end.
+    /// Counts every save, across instances and scene loads; lineMaker spaces the lines by it.
     /// </summary>
     public static int length; // размер списка наших корпораций
     public List<string> nameArray; // динамический массив для имен корпораций набраных игроком
@@ -20,7 +19,7 @@ public class counter : MonoBehaviour {
         valueArray.Add(value1);
         length++;
         inputer.menuS = 1;
-        for (int i = 0; i < length; i++)
+        for (int i = 0; i < nameArray.Count; i++)
         {
             Debug.Log(i + " element: " + (nameArray[i]) + " . Value: " + (valueArray[i]));
         }

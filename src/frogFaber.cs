@@ -11,7 +11,7 @@ public class frogFaber : MonoBehaviour {
 		
 		// The sign picked here stays hidden until the animation ends.
 		GameObject corp1=GameObject.Find("Canvas"+"/"+"Business1");
-		GameObject corp2=GameObject.Find("Canvas"+"/"+"Business1");
+		GameObject corp2=GameObject.Find("Canvas"+"/"+"Business2");
 		if(corp1.activeSelf==true){corpSig1=GameObject.Find("corpSign1");}
 		if(corp2.activeSelf==true){corpSig1=GameObject.Find("corpSign2");}
 		corpSig1.SetActive(false);

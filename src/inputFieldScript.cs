@@ -51,9 +51,8 @@ public class inputFieldScript : MonoBehaviour {
 	public void ValueChange () {
 	Debug.Log ("Value entered");
 		string ValueString=_incomeField.text;
-		// Convert.ToInt32 throws FormatException on empty or non-numeric text and
-		// OverflowException beyond int range; null gives 0.
-		counter.value1=Convert.ToInt32(ValueString);
+		// Empty or non-numeric text, or a number beyond int range, gives 0.
+		int.TryParse(ValueString, out counter.value1);
 			
 		Debug.Log("value= "+counter.value1);
 		inputer.menuV=1;

@@ -37,9 +37,7 @@ public class moneyCreator : MonoBehaviour {
 			if(dValue<dollarValue){
 			timm-=Time.deltaTime;
 				if(timm<=0f){
-					// All counts are taken before any spawn. With 1,000,000 or more left, a 1M, a
-					// 100k and a 10k pile all spawn this tick. Below 10,000, only the largest
-					// fitting denomination spawns.
+					// Only the largest fitting denomination spawns each tick.
 					float dValueM=Mathf.Floor(((float)dollarValue-dValue)/1000000);
 					float dValueK100=Mathf.Floor(((float)dollarValue-dValue)/100000);
 					float dValueK=Mathf.Floor(((float)dollarValue-dValue)/10000);
@@ -55,14 +53,14 @@ public class moneyCreator : MonoBehaviour {
 						dValue+=1000000;
 						timm=0.05f;
 					}
-					if (dValueK100>0){
+					else if (dValueK100>0){
 						float dk1=Random.Range(-2f,2f);
 						Vector3 dk2=new Vector3(dk1,0,0);
 						Instantiate (dollar100kFab,transform.position+dk2, Quaternion.Euler (0, 45f, 0));
 						dValue+=100000;
 						timm=0.05f;
 					}
-					if (dValueK>0){
+					else if (dValueK>0){
 						float dk1=Random.Range(-2f,2f);
 						Vector3 dk2=new Vector3(dk1,0,0);
 						Instantiate (dollar10kFab,transform.position+dk2, Quaternion.Euler (0, 45f, 0));

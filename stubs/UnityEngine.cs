@@ -95,12 +95,17 @@ namespace UnityEngine
             return component;
         }
 
-        /// <summary>Finds an active object by name or by a "Parent/Child" path.</summary>
+        /// <summary>
+        /// Finds an active object by name, or by a "Parent/Child" path whose first object is active,
+        /// the child found whether active or not.
+        /// </summary>
         public static GameObject Find(string path)
         {
             string[] parts = path.Split('/');
-            return Host.scene.FirstOrDefault(o => o.activeInHierarchy && Matches(o.transform, parts, parts.Length - 1));
+            return Host.scene.FirstOrDefault(o => Matches(o.transform, parts, parts.Length - 1) && Up(o.transform, parts.Length - 1).gameObject.activeInHierarchy);
         }
+
+        static Transform Up(Transform t, int n) { return n == 0 ? t : Up(t.parent, n - 1); }
 
         static bool Matches(Transform t, string[] parts, int i)
         {

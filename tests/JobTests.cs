@@ -126,6 +126,7 @@ public class JobTests
         Assert.True(Shown("needMore") && Shown("redButton"));
         Run("20");
         Assert.False(Shown("needMore") || Shown("redButton"));
+        Assert.Contains("Scene: Start", Run("buyPlaceClick.startMenuLaunch"));
     }
 
     [Fact]
@@ -253,7 +254,7 @@ public class JobTests
     }
 
     [Fact]
-    public void EnteredCompanyAddsALineAndAFactoryUnlessItsValueIsEmpty()
+    public void EnteredCompanyAddsALineAndAFactoryAlsoWithAnEmptyValueAfterTheSceneIsLoadedAgain()
     {
         Fresh("bankFactory");
         Run("1", "inputer.EnableInpButton");
@@ -264,10 +265,11 @@ public class JobTests
         Assert.NotNull(Player.Named("lineFab(Clone)"));
         Assert.Equal(6, Player.Named("factoryFab(Clone)").transform.localScale.y);
 
-        Fresh("bankFactory");
+        Player.Load("bankFactory");
         string output = Run("1", "_nameField=Empty", "_incomeField=", "counter.saveButton", "1");
-        Assert.Contains("FormatException", output);
-        Assert.Null(Player.Named("factoryFab(Clone)"));
+        Assert.DoesNotContain("Exception", output);
+        Assert.Contains("0 element: Empty . Value: 0", output);
+        Assert.Equal(1, Player.Named("factoryFab(Clone)").transform.localScale.y);
     }
 
     [Fact]
@@ -295,13 +297,20 @@ public class JobTests
     {
         Fresh("bankFactory");
         Run("1");
-        Assert.False(Shown("corpSign2"));
+        Assert.False(Shown("corpSign1"));
         Run("40");
         Assert.Null(Player.Named("frogFaber"));
-        Assert.True(Shown("corpSign2"));
+        Assert.True(Shown("corpSign1"));
         Run("249");
         Assert.True(Player.Named("facBase").transform.position.x > -3);
         Run("20");
         Assert.True(Player.Named("facBase").transform.position.x < -11);
+
+        Fresh("bankFactory");
+        Player.Named("Business1").SetActive(false);
+        Player.Named("Business2").SetActive(true);
+        Run("1");
+        Assert.False(Shown("corpSign2"));
+        Assert.True(Shown("corpSign1"));
     }
 }
