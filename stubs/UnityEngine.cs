@@ -102,14 +102,12 @@ namespace UnityEngine
         public static GameObject Find(string path)
         {
             string[] parts = path.Split('/');
-            return Host.scene.FirstOrDefault(o => Matches(o.transform, parts, parts.Length - 1) && Up(o.transform, parts.Length - 1).gameObject.activeInHierarchy);
+            return Host.scene.FirstOrDefault(o => Matches(o.transform, parts, parts.Length - 1));
         }
-
-        static Transform Up(Transform t, int n) { return n == 0 ? t : Up(t.parent, n - 1); }
 
         static bool Matches(Transform t, string[] parts, int i)
         {
-            return t != null && t.gameObject.name == parts[i] && (i == 0 || Matches(t.parent, parts, i - 1));
+            return t != null && t.gameObject.name == parts[i] && (i == 0 ? t.gameObject.activeInHierarchy : Matches(t.parent, parts, i - 1));
         }
     }
 
