@@ -33,8 +33,7 @@ public class adsMyRewProcent : MonoBehaviour
         if(timerTrig == 1)
         {
             // Formats as m:ss, for example 125.7 seconds gives "2:05".
-            String timm = string.Format("{0}:{1:00}", (int)timerPersent / 60, (int)timerPersent % 60);
-            timerTxt.text = timm;
+            timerTxt.text = string.Format("{0}:{1:00}", (int)timerPersent / 60, (int)timerPersent % 60);
             timerPersent -= Time.deltaTime;
         }
         else

@@ -33,8 +33,7 @@ public class adsMyReward : MonoBehaviour
         {
 
             // Minutes and zero-padded seconds, so 125.7 seconds left shows "2:05".
-            string result = string.Format("{0}:{1:00}", (int)timerPersent / 60, (int)timerPersent % 60);
-            timerTxt.text = result;
+            timerTxt.text = string.Format("{0}:{1:00}", (int)timerPersent / 60, (int)timerPersent % 60);
             timerPersent -= Time.deltaTime;
         }
         else {

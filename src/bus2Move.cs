@@ -29,8 +29,7 @@ public class bus2Move : MonoBehaviour
             GameManager.cashTrigg = 102;
             done = 1;
             txtTrig = 1;
-            GameObject gunCopy2;
-            gunCopy2 = Instantiate(busTextFab, transform.position, Quaternion.identity) as GameObject;
+            Instantiate(busTextFab, transform.position, Quaternion.identity);
             busTrig1 = 0;
         }
     }

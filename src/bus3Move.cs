@@ -28,8 +28,7 @@ public class bus3Move : MonoBehaviour
 			GameManager.cashTrigg = 103;
             done = 1;
             txtTrig = 1;
-            GameObject gunCopy2;
-            gunCopy2 = Instantiate(busTextFab, transform.position, Quaternion.identity) as GameObject;
+            Instantiate(busTextFab, transform.position, Quaternion.identity);
             busTrig1 = 0;
         }
     }

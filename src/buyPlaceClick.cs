@@ -173,8 +173,7 @@ public class buyPlaceClick : MonoBehaviour
             saleBut300.SetActive(true);
             saleBut2k.SetActive(true);
             TimeSpan t = TimeSpan.FromSeconds(secc);
-            string timr;
-            timr = t.Minutes.ToString("00") + ":" + t.Seconds.ToString("00");
+            string timr = t.Minutes.ToString("00") + ":" + t.Seconds.ToString("00");
             saleTimer300.text = timr;
             saleMenuTim.text = timr;
             saleTimer2k.text = timr;

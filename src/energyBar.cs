@@ -54,7 +54,7 @@ public class energyBar : MonoBehaviour
         if(timme>0.05f && energRate <= 999)
         {
             timme = 0;
-            energRate += 5+Mathf.FloorToInt((float)(energRate/70));
+            energRate += 5+energRate/70;
         }
 
         // The slider expects 0 to 1. The float divisor stops integer division.

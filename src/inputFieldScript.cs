@@ -41,8 +41,7 @@ public class inputFieldScript : MonoBehaviour {
 	
 	public void NameChange () {
 	Debug.Log ("Name entered");
-		string NameString=_nameField.text;
-		counter.name1=NameString;
+		counter.name1=_nameField.text;
 		
 		Debug.Log("name= "+counter.name1);
 		// Marks the name as entered for the check in inputer.
@@ -50,9 +49,8 @@ public class inputFieldScript : MonoBehaviour {
 	}
 	public void ValueChange () {
 	Debug.Log ("Value entered");
-		string ValueString=_incomeField.text;
 		// Empty or non-numeric text, or a number beyond int range, gives 0.
-		int.TryParse(ValueString, out counter.value1);
+		int.TryParse(_incomeField.text, out counter.value1);
 			
 		Debug.Log("value= "+counter.value1);
 		inputer.menuV=1;

@@ -15,7 +15,7 @@ public class lineMaker : MonoBehaviour {
 	fab1=0;
 		// Each line is placed 2 units further along z per counter.length; its factory sits 5 units
 		// to the left.
-		GameObject instance=Instantiate(Resources.Load("lineFab"), new Vector3(0,1,(counter.length*2)),Quaternion.identity) as GameObject;
+		Instantiate(Resources.Load("lineFab"), new Vector3(0,1,(counter.length*2)),Quaternion.identity);
 	GameObject instance2=Instantiate(Resources.Load("factoryFab"), new Vector3(-5,1,(counter.length*2)),Quaternion.identity) as GameObject;
 	// Extra factory height, e.g. value1 of 500 adds 5 to the y scale.
 	float instSize=counter.value1/100;
