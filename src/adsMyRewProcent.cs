@@ -17,7 +17,7 @@ public class adsMyRewProcent : MonoBehaviour
     /// Seconds left on the cooldown; static so other scripts read the same countdown. Reset to 180
     /// when it runs out.
     /// </summary>
-    public static float timerPersent;
+    public static float timerLeft;
     /// <summary>
     /// 1 while the cooldown runs (ads are refused), 0 when an ad may be shown.
     /// </summary>
@@ -26,15 +26,15 @@ public class adsMyRewProcent : MonoBehaviour
     void Start()
     {
         timerTrig = 0;
-        timerPersent = 180f;
+        timerLeft = 180f;
     }
     void Update()
     {
         if(timerTrig == 1)
         {
             // Formats as m:ss, for example 125.7 seconds gives "2:05".
-            timerTxt.text = string.Format("{0}:{1:00}", (int)timerPersent / 60, (int)timerPersent % 60);
-            timerPersent -= Time.deltaTime;
+            timerTxt.text = string.Format("{0}:{1:00}", (int)timerLeft / 60, (int)timerLeft % 60);
+            timerLeft -= Time.deltaTime;
         }
         else
         {
@@ -42,9 +42,9 @@ public class adsMyRewProcent : MonoBehaviour
         }
         // Checked every frame, so the cooldown ends on the first frame it reaches zero and the
         // text goes back to "ready!".
-        if(timerPersent <= 0)
+        if(timerLeft <= 0)
         {
-            timerPersent = 180f;
+            timerLeft = 180f;
             timerTrig = 0;
         }
         // Bonus shown is a tenth of current cash, with a floor of 1000 at or below 10000. For

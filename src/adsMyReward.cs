@@ -13,7 +13,7 @@ public class adsMyReward : MonoBehaviour
     /// <summary>
     /// Seconds left in the coin-ad cooldown (300 is five minutes); timerTrig is 1 while it runs.
     /// </summary>
-    public static float timerPersent;
+    public static float timerLeft;
     public static int timerTrig;
 
 
@@ -23,7 +23,7 @@ public class adsMyReward : MonoBehaviour
 
         // Each Start clears a running cooldown.
         timerTrig = 0;
-        timerPersent = 300;
+        timerLeft = 300;
     }
 
     // Update is called once per frame
@@ -33,16 +33,16 @@ public class adsMyReward : MonoBehaviour
         {
 
             // Minutes and zero-padded seconds, so 125.7 seconds left shows "2:05".
-            timerTxt.text = string.Format("{0}:{1:00}", (int)timerPersent / 60, (int)timerPersent % 60);
-            timerPersent -= Time.deltaTime;
+            timerTxt.text = string.Format("{0}:{1:00}", (int)timerLeft / 60, (int)timerLeft % 60);
+            timerLeft -= Time.deltaTime;
         }
         else {
             timerTxt.text = "ready!";
         }
         // On expiry, reset to full length and reopen the coin ad.
-        if (timerPersent <= 0)
+        if (timerLeft <= 0)
         {
-            timerPersent = 300;
+            timerLeft = 300;
             timerTrig = 0;
         }
 

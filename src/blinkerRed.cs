@@ -7,13 +7,13 @@ using UnityEngine.EventSystems;
 public class blinkerRed : MonoBehaviour
 {
     float tm;
-    float dela;
+    float blinkTime;
     void Start()
     {
     }
     void Update()
     {
-        if (dela > 0.1f)
+        if (blinkTime > 0.1f)
         {
             if (gameObject.GetComponent<Image>().enabled == true)
             {
@@ -23,7 +23,7 @@ public class blinkerRed : MonoBehaviour
             {
                 gameObject.GetComponent<Image>().enabled = true;
             }
-            dela = 0;
+            blinkTime = 0;
         }
         if (tm > 3f)
         {
@@ -32,6 +32,6 @@ public class blinkerRed : MonoBehaviour
             tm = 0;
         }
         tm += Time.deltaTime;
-        dela += Time.deltaTime;
+        blinkTime += Time.deltaTime;
     }
 }

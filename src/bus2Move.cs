@@ -19,8 +19,8 @@ public class bus2Move : MonoBehaviour
         // Respawns after passing x 200, or on the frame after a tap, since done is set to 1 below.
         if (gameObject.transform.position.x > 200 || done == 1)
         {
-            float newXX = Random.Range(-1000f, -700f);
-            transform.position = new Vector3(newXX, 2.3f, -21);
+            float newX = Random.Range(-1000f, -700f);
+            transform.position = new Vector3(newX, 2.3f, -21);
             done = 0;
         }
         // The done guard stops a second payout before the bus has respawned.

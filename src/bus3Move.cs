@@ -19,8 +19,8 @@ public class bus3Move : MonoBehaviour
         // This bus moves toward negative x, so it respawns after passing -200 or after a tap.
         if (gameObject.transform.position.x < -200 || done == 1)
         {
-            float newXX = Random.Range(900f, 1500f);
-            transform.position = new Vector3(newXX, 2.3f, 40);
+            float newX = Random.Range(900f, 1500f);
+            transform.position = new Vector3(newX, 2.3f, 40);
             done = 0;
         }
         if (busTrig1 == 1 && done != 1)

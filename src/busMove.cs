@@ -23,8 +23,8 @@ public class busMove : MonoBehaviour
         if(gameObject.transform.position.z>250 || done ==1)
         {
             // A fresh z between -500 and -300 each lap varies how long the bus takes to reach 250.
-            float Random_Bus = Random.Range(-500f, -300f);
-            transform.position = new Vector3(28, 1.4f, Random_Bus);
+            float newZ = Random.Range(-500f, -300f);
+            transform.position = new Vector3(28, 1.4f, newZ);
             done=0;
         }
 

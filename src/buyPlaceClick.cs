@@ -166,17 +166,17 @@ public class buyPlaceClick : MonoBehaviour
         }
         // The sale buttons only show during the last hour of the sale timer. The timer reads
         // mm:ss, so hours are not shown.
-        float secc = GameManager.saleTimm; 
-        if (secc < 3600)//60 min
+        float saleLeft = GameManager.saleTimm; 
+        if (saleLeft < 3600)//60 min
         {
             saleButMenu.SetActive(true);
             saleBut300.SetActive(true);
             saleBut2k.SetActive(true);
-            TimeSpan t = TimeSpan.FromSeconds(secc);
-            string timr = t.Minutes.ToString("00") + ":" + t.Seconds.ToString("00");
-            saleTimer300.text = timr;
-            saleMenuTim.text = timr;
-            saleTimer2k.text = timr;
+            TimeSpan t = TimeSpan.FromSeconds(saleLeft);
+            string saleTime = t.Minutes.ToString("00") + ":" + t.Seconds.ToString("00");
+            saleTimer300.text = saleTime;
+            saleMenuTim.text = saleTime;
+            saleTimer2k.text = saleTime;
         }
         else
         {

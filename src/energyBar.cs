@@ -13,8 +13,8 @@ public class energyBar : MonoBehaviour
     public GameObject ParticlNrg;
     public GameObject fillNrg;
 
-    private Color MaxHealthColor = Color.green;
-    private Color MinHealthColor = Color.red;
+    private Color MaxEnergyColor = Color.green;
+    private Color MinEnergyColor = Color.red;
 
     public static int energRate;
     public static int reFillTrig;
@@ -23,18 +23,18 @@ public class energyBar : MonoBehaviour
 
     public static int unlimTrig;
     public static float unlimTimm;
-    private float timme;
+    private float refillTick;
 
-    private float reftim;
+    private float reFillTrigTime;
 
     void Start()
     {
         energRate = 1000;
         energDelta = 0;
-        timme = 0;
+        refillTick = 0;
         unlimTrig = PlayerPrefs.GetInt("Unlimtrig");
         reFillTrig = 0;
-        reftim = 0;
+        reFillTrigTime = 0;
     }
 
 
@@ -48,18 +48,18 @@ public class energyBar : MonoBehaviour
             energDelta = 0;
         }
 
-        timme+=Time.deltaTime;
+        refillTick+=Time.deltaTime;
         // Refills every 0.05 s while below 1000. Integer division means the bonus grows by 1 per
         // 70 energy, e.g. 700 gives 5 + 10 = 15. It can overshoot 1000.
-        if(timme>0.05f && energRate <= 999)
+        if(refillTick>0.05f && energRate <= 999)
         {
-            timme = 0;
+            refillTick = 0;
             energRate += 5+energRate/70;
         }
 
         // The slider expects 0 to 1. The float divisor stops integer division.
         enrgSlider.value = energRate/1000f;
-        Fill.color = Color.Lerp(MinHealthColor, MaxHealthColor, enrgSlider.value);
+        Fill.color = Color.Lerp(MinEnergyColor, MaxEnergyColor, enrgSlider.value);
 
         //Минутная энергия
         if (unlimTimm > 0 || unlimTrig == 1)
@@ -80,14 +80,14 @@ public class energyBar : MonoBehaviour
         //отсчет фирстфилла
         if (reFillTrig == 1)
         {
-            reftim += Time.deltaTime;
+            reFillTrigTime += Time.deltaTime;
             
         }
 
         // reFillTrig clears 2 s after it was set.
-        if(reftim > 2)
+        if(reFillTrigTime > 2)
         {
-            reftim = 0;
+            reFillTrigTime = 0;
             reFillTrig = 0;
         }
 

@@ -14,7 +14,7 @@ public class moneyCreator : MonoBehaviour {
 	/// <summary>
 	/// Running total of value already spawned; each pile adds its own denomination.
 	/// </summary>
-	private int dValue;
+	private int spawnedValue;
 	public GameObject dollar1Fab;
 	public GameObject dollar10Fab;
 	public GameObject dollar100Fab;
@@ -22,11 +22,11 @@ public class moneyCreator : MonoBehaviour {
 	public GameObject dollar10kFab;
 	public GameObject dollar100kFab;
 	public GameObject dollar1Mfab;
-	float timm;
+	float spawnDelay;
 	void Start () {
-		dValue=0;
+		spawnedValue=0;
 		
-		timm=0f;
+		spawnDelay=0f;
 	}
 	
 	// Update is called once per frame
@@ -34,66 +34,66 @@ public class moneyCreator : MonoBehaviour {
 		
 		if(dollarTrig1==1){
 			
-			if(dValue<dollarValue){
-			timm-=Time.deltaTime;
-				if(timm<=0f){
+			if(spawnedValue<dollarValue){
+			spawnDelay-=Time.deltaTime;
+				if(spawnDelay<=0f){
 					// Only the largest fitting denomination spawns each tick.
-					float dValueM=Mathf.Floor(((float)dollarValue-dValue)/1000000);
-					float dValueK100=Mathf.Floor(((float)dollarValue-dValue)/100000);
-					float dValueK=Mathf.Floor(((float)dollarValue-dValue)/10000);
-					float dValueK1=Mathf.Floor(((float)dollarValue-dValue)/1000);
-					float dValue100=Mathf.Floor(((float)dollarValue-dValue)/100);
+					float millions=Mathf.Floor(((float)dollarValue-spawnedValue)/1000000);
+					float hundredThousands=Mathf.Floor(((float)dollarValue-spawnedValue)/100000);
+					float tenThousands=Mathf.Floor(((float)dollarValue-spawnedValue)/10000);
+					float thousands=Mathf.Floor(((float)dollarValue-spawnedValue)/1000);
+					float hundreds=Mathf.Floor(((float)dollarValue-spawnedValue)/100);
 					// Example: 2,350 left gives 0 ten-thousands, 2 thousands, 23 hundreds and 235
 					// tens, so one 1000 pile spawns.
-					float dValue10=Mathf.Floor(((float)dollarValue-dValue)/10);
-					if (dValueM > 0){
-						float dm=Random.Range(-2f,2f);
-						Vector3 dm1=new Vector3(dm,0,0);
-						Instantiate(dollar1Mfab, transform.position+dm1,Quaternion.Euler (0, 45f, 0));
-						dValue+=1000000;
-						timm=0.05f;
+					float tens=Mathf.Floor(((float)dollarValue-spawnedValue)/10);
+					if (millions > 0){
+						float shiftX=Random.Range(-2f,2f);
+						Vector3 shift=new Vector3(shiftX,0,0);
+						Instantiate(dollar1Mfab, transform.position+shift,Quaternion.Euler (0, 45f, 0));
+						spawnedValue+=1000000;
+						spawnDelay=0.05f;
 					}
-					else if (dValueK100>0){
-						float dk1=Random.Range(-2f,2f);
-						Vector3 dk2=new Vector3(dk1,0,0);
-						Instantiate (dollar100kFab,transform.position+dk2, Quaternion.Euler (0, 45f, 0));
-						dValue+=100000;
-						timm=0.05f;
+					else if (hundredThousands>0){
+						float shiftX=Random.Range(-2f,2f);
+						Vector3 shift=new Vector3(shiftX,0,0);
+						Instantiate (dollar100kFab,transform.position+shift, Quaternion.Euler (0, 45f, 0));
+						spawnedValue+=100000;
+						spawnDelay=0.05f;
 					}
-					else if (dValueK>0){
-						float dk1=Random.Range(-2f,2f);
-						Vector3 dk2=new Vector3(dk1,0,0);
-						Instantiate (dollar10kFab,transform.position+dk2, Quaternion.Euler (0, 45f, 0));
-						dValue+=10000;
-						timm=0.05f;}
+					else if (tenThousands>0){
+						float shiftX=Random.Range(-2f,2f);
+						Vector3 shift=new Vector3(shiftX,0,0);
+						Instantiate (dollar10kFab,transform.position+shift, Quaternion.Euler (0, 45f, 0));
+						spawnedValue+=10000;
+						spawnDelay=0.05f;}
 						else
 						{
-						if (dValueK1>0){
-						float dk1=Random.Range(-2f,2f);
-						Vector3 dk2=new Vector3(dk1,0,0);
-						Instantiate (dollar1000Fab,transform.position+dk2 , Quaternion.Euler (0, 45f, 0));
-						dValue+=1000;
-						timm=0.05f;}else
+						if (thousands>0){
+						float shiftX=Random.Range(-2f,2f);
+						Vector3 shift=new Vector3(shiftX,0,0);
+						Instantiate (dollar1000Fab,transform.position+shift , Quaternion.Euler (0, 45f, 0));
+						spawnedValue+=1000;
+						spawnDelay=0.05f;}else
 						{
-						if (dValue100>0){
-							float d1=Random.Range(-2f,2f);
-							Vector3 d2=new Vector3(d1,0,0);
-							Instantiate (dollar100Fab,transform.position+d2, Quaternion.Euler (0, 45f, 0));
-							dValue+=100;
-							timm=0.05f;}else
+						if (hundreds>0){
+							float shiftX=Random.Range(-2f,2f);
+							Vector3 shift=new Vector3(shiftX,0,0);
+							Instantiate (dollar100Fab,transform.position+shift, Quaternion.Euler (0, 45f, 0));
+							spawnedValue+=100;
+							spawnDelay=0.05f;}else
 							{
-							if (dValue10>0){
-								float d1=Random.Range(-2f,2f);
-								Vector3 d2=new Vector3(d1,0,0);
-								Instantiate(dollar10Fab,transform.position+d2, Quaternion.Euler (0, 45f, 0)); 
-								dValue+=10;
-								timm=0.05f;}else{
-								float d1=Random.Range(-2f,2f);
-								Vector3 d2=new Vector3(d1,0,0);
-								Instantiate(dollar1Fab,transform.position+d2, Quaternion.Euler (0, 45f, 0));
-								dValue+=1;
+							if (tens>0){
+								float shiftX=Random.Range(-2f,2f);
+								Vector3 shift=new Vector3(shiftX,0,0);
+								Instantiate(dollar10Fab,transform.position+shift, Quaternion.Euler (0, 45f, 0)); 
+								spawnedValue+=10;
+								spawnDelay=0.05f;}else{
+								float shiftX=Random.Range(-2f,2f);
+								Vector3 shift=new Vector3(shiftX,0,0);
+								Instantiate(dollar1Fab,transform.position+shift, Quaternion.Euler (0, 45f, 0));
+								spawnedValue+=1;
 								// Single dollars come slower, 0.08 s apart instead of 0.05 s.
-								timm=0.08f;			
+								spawnDelay=0.08f;			
 							}
 						}
 					}
@@ -105,7 +105,7 @@ public class moneyCreator : MonoBehaviour {
 					// Reached once the spawned total meets dollarValue; clears state for the next
 					// trigger.
 					dollarTrig1=0;
-					dValue=0;
+					spawnedValue=0;
 					AudioSource.PlayClipAtPoint(cashSound, transform.position);
 				}
 		

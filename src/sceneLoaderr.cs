@@ -10,13 +10,13 @@ public class sceneLoaderr : MonoBehaviour {
 	public GameObject menuBusiness7;
 	public GameObject menuBusiness8;
 	public GameObject loadingMenu;
-	float sceneTimee;int sceneTrig;
+	float sceneTime;int sceneTrig;
 
 	// Use this for initialization
 	void Start () {
 		// The loading overlay covers the screen while the business menus are switched on and off.
 		loadingMenu.gameObject.SetActive(true);
-		sceneTimee=0f;
+		sceneTime=0f;
 		sceneTrig=0;
 		
 		// Activating each menu once lets its components run Awake and Start before the menus are
@@ -36,9 +36,9 @@ public class sceneLoaderr : MonoBehaviour {
 	void Update () {
 		
 		if(sceneTrig==0){
-		sceneTimee+=Time.deltaTime;
+		sceneTime+=Time.deltaTime;
 		// Hidden again every frame from 0.05 s until sceneTrig is set.
-		if(sceneTimee>0.05f){
+		if(sceneTime>0.05f){
 			menuBusiness1.gameObject.SetActive(false);
 			menuBusiness2.gameObject.SetActive(false);
 			menuBusiness3.gameObject.SetActive(false);
@@ -49,7 +49,7 @@ public class sceneLoaderr : MonoBehaviour {
 			menuBusiness8.gameObject.SetActive(false);
 		}
 		// After 1 s the overlay drops and this block stops running.
-		if(sceneTimee>1f){
+		if(sceneTime>1f){
 			sceneTrig=1;
 			loadingMenu.gameObject.SetActive(false);
 		}

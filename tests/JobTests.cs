@@ -169,7 +169,7 @@ public class JobTests
         Assert.Equal("4:59", ads.timerTxt.text);
         Run("adsMyReward.ShowRewardedAd", "1");
         Assert.Equal(3000, Cash);
-        Run("adsMyReward.timerPersent=0.5", "40");
+        Run("adsMyReward.timerLeft=0.5", "40");
         Assert.Equal("ready!", ads.timerTxt.text);
 
         Run("Advertisement.result=Skipped", "adsMyReward.ShowRewardedAd", "1");
